@@ -43,7 +43,7 @@ namespace Microsoft.Office.Interop.Excel
 
     }
 
-    // Rows of cells from 1; a cell never set is empty.
+    // Rows of cells; a cell never set is empty.
     public class Worksheet : List<List<object>>
     {
 
@@ -77,7 +77,7 @@ namespace Microsoft.Office.Interop.Word
 
         public Document ActiveDocument => Documents.Last;
 
-        public void Quit(ref object a, ref object b, ref object c) { }
+        public void Quit(ref object a, ref object b, ref object c) => Documents.Last = null;
 
     }
 
