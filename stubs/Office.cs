@@ -43,7 +43,6 @@ namespace Microsoft.Office.Interop.Excel
 
     }
 
-    // Rows of cells; a cell never set is empty.
     public class Worksheet : List<List<object>>
     {
 
